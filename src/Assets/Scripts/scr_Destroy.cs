@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class scr_Destroy : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	}
+
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class scr_overlv : MonoBehaviour {
+
+	public Text overlvgame;
+	public Text overHiglvgame;
+
+	// Use this for initialization
+	void Start () {
+		overlvgame.text =string.Empty + scr_status.lvgame;
+		overHiglvgame.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+
+		if (scr_status.lvgame > PlayerPrefs.GetInt ("highscore")) {
+			PlayerPrefs.SetInt ("highscore", scr_status.lvgame);
+		}
+
+	}
+
+	// Update is called once per frame
+	void Update () {
+	}
+}
