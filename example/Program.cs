@@ -33,10 +33,10 @@ public static class Program {
 		}
 	}
 
-	// A scene that has just loaded gets one more frame, so that its scripts have started before it shows and takes taps.
+	// Frames go on until every script shown has started, as in the Unity player before it shows a scene and takes taps.
 	static void Frames (double count) {
-		for (var loaded = SceneManager.Apply (); count > 0 || loaded; count--)
-			loaded = MonoBehaviour.Frame (1 / 60f);
+		for (var starting = SceneManager.Apply (); count > 0 || starting; count--)
+			starting = MonoBehaviour.Frame (1 / 60f);
 		Show ();
 	}
 

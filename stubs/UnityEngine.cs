@@ -78,10 +78,11 @@ namespace UnityEngine {
 		}
 
 		// One frame of the player: Start once before the first Update, Update, the due Invoke calls, then the scene load asked for.
+		// It tells whether a script shown is still waiting for its Start.
 		public static bool Frame (float deltaTime) {
 			Time.deltaTime = deltaTime;
 			now += deltaTime;
-			var scripts = SceneManager.objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
+			var scripts = Shown ();
 			foreach (var s in scripts)
 				if (started.Add (s))
 					s.Call ("Start");
@@ -92,7 +93,12 @@ namespace UnityEngine {
 				if (SceneManager.objects.Contains (i.script.gameObject))
 					i.script.Call (i.method);
 			}
-			return SceneManager.Apply ();
+			SceneManager.Apply ();
+			return Shown ().Any (s => !started.Contains (s));
+		}
+
+		static List<MonoBehaviour> Shown () {
+			return SceneManager.objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
 		}
 
 		void Call (string method) {
