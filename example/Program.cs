@@ -35,7 +35,8 @@ public static class Program {
 
 	// Frames go on until every script shown has started, as in the Unity player before it shows a scene and takes taps.
 	static void Frames (double count) {
-		for (var starting = SceneManager.Apply (); count > 0 || starting; count--)
+		SceneManager.Apply ();
+		for (var starting = false; count > 0 || starting; count--)
 			starting = MonoBehaviour.Frame (1 / 60f);
 		Show ();
 	}

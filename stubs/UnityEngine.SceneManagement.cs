@@ -13,14 +13,13 @@ namespace UnityEngine.SceneManagement {
 			next = sceneBuildIndex;
 		}
 
-		public static bool Apply () {
+		public static void Apply () {
 			if (next < 0)
-				return false;
+				return;
 			objects.Clear ();
 			Application.loadedLevel = next;
 			next = -1;
 			build (buildList [Application.loadedLevel]);
-			return true;
 		}
 	}
 }
