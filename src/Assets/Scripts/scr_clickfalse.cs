@@ -7,8 +7,8 @@ public class scr_clickfalse : MonoBehaviour {
 
 		if (scr_menu.modegame == "hard")
 		{
-			GameObject obj_photo01 = GameObject.Find ("obj_photo02");
-			obj_photo01.transform.Rotate (0, 0, 90);
+			GameObject obj_photo02 = GameObject.Find ("obj_photo02");
+			obj_photo02.transform.Rotate (0, 0, 90);
 		} 
 	}
 
