@@ -18,13 +18,13 @@ public class scr_clickphoto : MonoBehaviour { public GameObject emptyGameObjectP
 
 		panel.AddComponent<CanvasRenderer> ();
 		if (!GameObject.Find ("Btn_clickphoto1(Clone)")) {
-			GameObject newatk = (GameObject)GameObject.Instantiate (emptyGameObjectPrefab);
+			GameObject twin = GameObject.Instantiate (emptyGameObjectPrefab);
 
-			newatk.transform.SetParent (panel.transform, false);
+			twin.transform.SetParent (panel.transform, false);
 			if (scr_menu.modegame == "hard") {
-				newatk.transform.GetComponent<RectTransform> ().localPosition = new Vector3 (transform.GetComponent<RectTransform> ().localPosition.x + 564, transform.GetComponent<RectTransform> ().localPosition.y, 0);
+				twin.transform.GetComponent<RectTransform> ().localPosition = new Vector3 (transform.GetComponent<RectTransform> ().localPosition.x + 564, transform.GetComponent<RectTransform> ().localPosition.y, 0);
 			} else {
-				newatk.transform.GetComponent<RectTransform> ().localPosition = new Vector3 (transform.GetComponent<RectTransform> ().localPosition.x + 564, transform.GetComponent<RectTransform> ().localPosition.y, 0);
+				twin.transform.GetComponent<RectTransform> ().localPosition = new Vector3 (transform.GetComponent<RectTransform> ().localPosition.x + 564, transform.GetComponent<RectTransform> ().localPosition.y, 0);
 			}
 		}
 	}
