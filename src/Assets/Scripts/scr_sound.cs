@@ -12,12 +12,12 @@ public class scr_sound : MonoBehaviour {
 			PlayerPrefs.SetInt ("music", 1);
 		}
 			
-		toggle_music.isOn = (PlayerPrefs.GetInt ("music") == 1 ? true : false);
+		toggle_music.isOn = PlayerPrefs.GetInt ("music") == 1;
 	}
 		
-	public void Toggle_set_music(Toggle arg0)
+	public void Toggle_set_music(Toggle toggle)
 	{
-		if (arg0.isOn == true) {
+		if (toggle.isOn == true) {
 				PlayerPrefs.SetInt ("music", 1); 
 			} 
 			else {
