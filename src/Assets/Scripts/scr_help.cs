@@ -8,8 +8,8 @@ public class scr_help : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		txtHintQuiz.text=string.Empty+scr_status.hintQuiz;
-		txtHintTime.text=string.Empty+scr_status.hintTime;
+		txtHintQuiz.text=""+scr_status.hintQuiz;
+		txtHintTime.text=""+scr_status.hintTime;
 	}
 
 	public void clickhelp(){

@@ -8,8 +8,8 @@ public class scr_overlv : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		overlvgame.text =string.Empty + scr_status.lvgame;
-		overHiglvgame.text = string.Empty + PlayerPrefs.GetInt ("highscore");
+		overlvgame.text ="" + scr_status.lvgame;
+		overHiglvgame.text = "" + PlayerPrefs.GetInt ("highscore");
 
 		if (scr_status.lvgame > PlayerPrefs.GetInt ("highscore")) {
 			PlayerPrefs.SetInt ("highscore", scr_status.lvgame);

@@ -42,7 +42,7 @@ public class scr_reward : MonoBehaviour {
 			reTextl.text = "REWARD";
 		} else {
 			scr_status.rewardTime -= Time.deltaTime;
-			reTextl.text = string.Empty + Mathf.Round(scr_status.rewardTime);
+			reTextl.text = "" + Mathf.Round(scr_status.rewardTime);
 		}
 	}
 }
