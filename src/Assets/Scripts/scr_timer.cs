@@ -5,7 +5,6 @@ using UnityEngine.UI;
 public class scr_timer : MonoBehaviour
 {
 	public Slider timerSlider;
-	private float cc;
 	public GameObject Panel_Over;
 
 	// Use this for initialization
